@@ -1,0 +1,4 @@
+//The truck chosen on the truck selection page, "truck1" to "truck5"
+public class selectedBikeData {
+	public static string selectedbike;
+}
