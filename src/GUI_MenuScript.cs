@@ -415,7 +415,7 @@ public class GUI_MenuScript : MonoBehaviour {
 				}
 				if (hit.transform.name == "Truck2") {
 					print ("Selecting Truck 2");
-					selectedBikeData.selectedbike = "truck1";
+					selectedBikeData.selectedbike = "truck2";
 					
 					Loading.levelName = selectlevel.kklevelname;
 					Application.LoadLevel ("Loading");
@@ -423,7 +423,7 @@ public class GUI_MenuScript : MonoBehaviour {
 
 				if (hit.transform.name == "Truck3") {
 					print ("Selecting Truck 3");
-					selectedBikeData.selectedbike = "truck1";
+					selectedBikeData.selectedbike = "truck3";
 					
 					Loading.levelName = selectlevel.kklevelname;
 					Application.LoadLevel ("Loading");
@@ -431,7 +431,7 @@ public class GUI_MenuScript : MonoBehaviour {
 
 				if (hit.transform.name == "Truck4") {
 					print ("Selecting Truck 4");
-					selectedBikeData.selectedbike = "truck1";
+					selectedBikeData.selectedbike = "truck4";
 					
 					Loading.levelName = selectlevel.kklevelname;
 					Application.LoadLevel ("Loading");
@@ -439,7 +439,7 @@ public class GUI_MenuScript : MonoBehaviour {
 
 				if (hit.transform.name == "Truck5") {
 					print ("Selecting Truck 5");
-					selectedBikeData.selectedbike = "truck1";
+					selectedBikeData.selectedbike = "truck5";
 					
 					Loading.levelName = selectlevel.kklevelname;
 					Application.LoadLevel ("Loading");
