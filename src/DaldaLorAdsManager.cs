@@ -20,5 +20,6 @@ public class DaldaLorAdsManager : MonoBehaviour
     //Called when the product that removes ads is bought
     public void RemoveAds()
     {
+        PlayerPrefs.SetString(gameEnum.AdsRemoved, "true");
     }
 }

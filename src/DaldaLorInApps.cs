@@ -26,6 +26,7 @@ public class DaldaLorInApps : MonoBehaviour
     // Use this for initialization
     void Start()
     {
+        GoogleBilling.purchaseSucceededEvent += purchaseSucessEvent;
     }
 
     //This function will be invoked when a purchase is finished

@@ -534,16 +534,19 @@ public class GUI_MenuScript : MonoBehaviour {
 
 		if (Btn_Buy_NoAdds.GetScreenRect().Contains (position) && Is_BtnBuy_NoAdds) {
 			print ("Btn_Buy_NoAdds Is Released");
+			GoogleBilling.purchaseProduct (DaldaLorInApps.Instance.allSkus [0]);
 			Is_BtnBuy_NoAdds = false;
 		}
 
 		if (Btn_Buy_UnLckAllLevels.GetScreenRect().Contains (position) && Is_BtnBuy_UnLckAllLevels) {
 			print ("Btn_Buy_UnLckAllLevels Is Released");
+			GoogleBilling.purchaseProduct (DaldaLorInApps.Instance.allSkus [3]);
 			Is_BtnBuy_UnLckAllLevels = false;
 		}
 
 		if (Btn_Buy_UnLckLvlnTrucks.GetScreenRect().Contains (position) && Is_BtnBuy_UnLckLvlnTrucks) {
 			print ("Btn_Buy_UnLckLvlnTrucks Is Released");
+			GoogleBilling.purchaseProduct (DaldaLorInApps.Instance.allSkus [2]);
 			Is_BtnBuy_UnLckLvlnTrucks = false;
 		}
 

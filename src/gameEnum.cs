@@ -7,4 +7,5 @@ public class gameEnum {
 	public const string Truck6UnLocked = "Truck6UnLocked";
 	public const string Truck7UnLocked = "Truck7UnLocked";
 	public const string LevelsUnlocked = "LevelsUnlocked";
+	public const string AdsRemoved = "AdsRemoved";
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -187,5 +188,33 @@ public class MenuTests {
 		Host.Run (3);
 		Assert.Null (selectlevel.kklevelname);
 		AssertPage (LevelPage, TruckPage);
+	}
+
+	[Fact]
+	public void BuyButtonsReachBillingAndEachProductIsApplied () {
+		Open ();
+		Tap ("Btn_Store");
+		Assert.Equal ("", Bought (() => { Tap ("Btn_Buy_NoAdds"); Tap ("Btn_Buy_UnLckAllLevels"); Tap ("Btn_Buy_UnLckLvlnTrucks"); }));
+		string trucks = "Truck2UnLocked Truck3UnLocked Truck4UnLocked Truck5UnLocked Truck6UnLocked Truck7UnLocked";
+		GoogleBilling.SetPaid (true);
+		try {
+			Assert.Equal ("AdsRemoved", Bought (() => Tap ("Btn_Buy_NoAdds")));
+			Assert.Equal (trucks, Bought (() => GoogleBilling.purchaseProduct (DaldaLorInApps.Instance.allSkus [1])));
+			Assert.Equal (trucks + " LevelsUnlocked=15", Bought (() => Tap ("Btn_Buy_UnLckLvlnTrucks")));
+			Assert.Equal ("LevelsUnlocked=15", Bought (() => Tap ("Btn_Buy_UnLckAllLevels")));
+		} finally {
+			GoogleBilling.SetPaid (false);
+		}
+	}
+
+	//The PlayerPrefs keys that a purchase sets in a clean store
+	static string Bought (Action buy) {
+		PlayerPrefs.DeleteAll ();
+		buy ();
+		string[] keys = { gameEnum.AdsRemoved, gameEnum.Truck2UnLocked, gameEnum.Truck3UnLocked, gameEnum.Truck4UnLocked,
+			gameEnum.Truck5UnLocked, gameEnum.Truck6UnLocked, gameEnum.Truck7UnLocked };
+		IEnumerable<string> set = keys.Where (key => PlayerPrefs.GetString (key) == "true");
+		int levels = PlayerPrefs.GetInt (gameEnum.LevelsUnlocked);
+		return string.Join (" ", levels == 0 ? set : set.Append (gameEnum.LevelsUnlocked + "=" + levels));
 	}
 }
