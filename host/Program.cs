@@ -128,7 +128,7 @@ public static class Host {
 	}
 
 	//One frame: Start for each new behaviour, then Update for each active one; then the scene a script asked for
-	public static void Frame () {
+	static void Frame () {
 		Time.deltaTime = Step;
 		List<MonoBehaviour> behaviours = new List<MonoBehaviour> ();
 		foreach (GameObject gameObject in GameObject.scene.ToArray ())
@@ -191,9 +191,10 @@ public static class Host {
 			return null;
 		Vector3 point;
 		GUITexture gui = gameObject.GetComponent<GUITexture> ();
-		if (gui != null)
-			point = new Vector3 (gui.GetScreenRect ().center.x, gui.GetScreenRect ().center.y, 0);
-		else {
+		if (gui != null) {
+			Vector2 centre = gui.GetScreenRect ().center;
+			point = new Vector3 (centre.x, centre.y, 0);
+		} else {
 			Vector3 at = gameObject.transform.position - Camera.main.transform.position;
 			if (at.z <= 0)
 				return null;
