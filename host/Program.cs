@@ -170,7 +170,7 @@ public static class Host {
 
 	//Presses on one object and, a frame later, releases on the other; says so when one is not on screen
 	public static string Drag (string from, string to) {
-		Vector3? press = ScreenPoint (from), release = ScreenPoint (to);
+		Vector3? press = ScreenPoint (GameObject.Find (from)), release = ScreenPoint (GameObject.Find (to));
 		if (press == null || release == null)
 			return (press == null ? from : to) + " is not on screen";
 		Input.mousePosition = press.Value;
@@ -185,8 +185,7 @@ public static class Host {
 	}
 
 	//The centre of an element's screen rect, or where an object's position falls on the screen
-	static Vector3? ScreenPoint (string name) {
-		GameObject gameObject = GameObject.Find (name);
+	static Vector3? ScreenPoint (GameObject gameObject) {
 		if (gameObject == null)
 			return null;
 		Vector3 point;
@@ -210,7 +209,7 @@ public static class Host {
 		List<string> names = new List<string> ();
 		foreach (GameObject gameObject in GameObject.scene)
 			if (gameObject.activeInHierarchy && (gameObject.GetComponent<BoxCollider> () != null
-			    || gameObject.GetComponent<GUITexture> () != null && ScreenPoint (gameObject.name) != null))
+			    || gameObject.GetComponent<GUITexture> () != null && ScreenPoint (gameObject) != null))
 				names.Add (gameObject.name);
 		return names;
 	}

@@ -134,8 +134,8 @@ namespace UnityEngine {
 		public static Camera main {
 			get {
 				foreach (GameObject gameObject in GameObject.scene)
-					if (gameObject.activeInHierarchy && gameObject.GetComponent<Camera> () != null)
-						return gameObject.GetComponent<Camera> ();
+					if (gameObject.activeInHierarchy && gameObject.GetComponent<Camera> () is Camera camera)
+						return camera;
 				return null;
 			}
 		}
