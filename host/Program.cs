@@ -72,7 +72,8 @@ public static class Host {
 		menu.Btn_Buy_UnLckAllLevels = Gui ("Btn_Buy_UnLckAllLevels", 0.27f, 0.05f, menu.Panel_Store);
 		menu.Btn_Buy_UnLckLvlnTrucks = Gui ("Btn_Buy_UnLckLvlnTrucks", 0.49f, 0.05f, menu.Panel_Store);
 
-		//Level select: levels 1 to 5 above the screen, 6 to 10 below it, each lock on its button
+		//Level select: levels 1 to 5 above the screen, 6 to 10 below it, each lock on its button;
+		//a new game, so levels 2 to 10 show their locks
 		menu.Panel_LevelSel = Gui ("Panel_LevelSel", 2, 0.2f);
 		menu.Ttl_LevelSelect = Gui ("Ttl_LevelSelect", -0.5f, 0.8f);
 		menu.Btn_Back_LvlSel = Gui ("Btn_Back_LvlSel", -0.5f, 0.05f);
@@ -81,6 +82,7 @@ public static class Host {
 		for (int i = 0; i < 10; i++) {
 			menu.LevelSel [i] = Gui ("LevelSel" + (i + 1), 0.2f + 0.12f * (i % 5), i < 5 ? 1.5f : -0.5f);
 			menu.Locks [i] = Gui ("Locks" + (i + 1), 0.03f, 0.03f, menu.LevelSel [i]);
+			menu.Locks [i].gameObject.SetActive (i > 0);
 		}
 
 		//Truck select

@@ -585,7 +585,7 @@ public class GUI_MenuScript : MonoBehaviour {
 				}
 				// Levels 2 to 10 need a press on the same button and a check on that level's lock
 				// object before they go ahead.
-				if (Act_Num == 1 && Is_LevelNumbers [1] == true && Locks[1].gameObject.activeInHierarchy == true) {
+				if (Act_Num == 1 && Is_LevelNumbers [1] == true && Locks[1].gameObject.activeInHierarchy == false) {
 					print ("LevelNumbers -2- Is released");
 					LevelSelectiong ();
 					print ("Selecting Level 2");
@@ -593,7 +593,7 @@ public class GUI_MenuScript : MonoBehaviour {
 					selectlevel.kkcurrentlevel = 2;
 					Is_LevelNumbers [1] = false;
 				}
-				if (Act_Num == 2 && Is_LevelNumbers [2] == true && Locks[2].gameObject.activeInHierarchy == true) {
+				if (Act_Num == 2 && Is_LevelNumbers [2] == true && Locks[2].gameObject.activeInHierarchy == false) {
 					print ("LevelNumbers -3- Is released");
 					LevelSelectiong ();
 					print ("Selecting Level 3");
@@ -601,7 +601,7 @@ public class GUI_MenuScript : MonoBehaviour {
 					selectlevel.kkcurrentlevel = 3;
 					Is_LevelNumbers [2] = false;
 				}
-				if (Act_Num == 3 && Is_LevelNumbers [3] == true && Locks[3].gameObject.activeInHierarchy == true) {
+				if (Act_Num == 3 && Is_LevelNumbers [3] == true && Locks[3].gameObject.activeInHierarchy == false) {
 					print ("LevelNumbers -4- Is released");
 					LevelSelectiong ();
 					print ("Selecting Level 4");
@@ -609,7 +609,7 @@ public class GUI_MenuScript : MonoBehaviour {
 					selectlevel.kkcurrentlevel = 4;
 					Is_LevelNumbers [3] = false;
 				}
-				if (Act_Num == 4 && Is_LevelNumbers [4] == true && Locks[4].gameObject.activeInHierarchy == true) {
+				if (Act_Num == 4 && Is_LevelNumbers [4] == true && Locks[4].gameObject.activeInHierarchy == false) {
 					print ("LevelNumbers -5- Is released");
 					LevelSelectiong ();
 					print ("Selecting Level 5");
@@ -617,7 +617,7 @@ public class GUI_MenuScript : MonoBehaviour {
 					selectlevel.kkcurrentlevel = 5;
 					Is_LevelNumbers [4] = false;
 				}
-				if (Act_Num == 5 && Is_LevelNumbers [5] == true && Locks[5].gameObject.activeInHierarchy == true) {
+				if (Act_Num == 5 && Is_LevelNumbers [5] == true && Locks[5].gameObject.activeInHierarchy == false) {
 					print ("LevelNumbers -6- Is released");
 					LevelSelectiong ();
 					print ("Selecting Level 6");
@@ -625,7 +625,7 @@ public class GUI_MenuScript : MonoBehaviour {
 					selectlevel.kkcurrentlevel = 6;
 					Is_LevelNumbers [5] = false;
 				}
-				if (Act_Num == 6 && Is_LevelNumbers [6] == true && Locks[6].gameObject.activeInHierarchy == true) {
+				if (Act_Num == 6 && Is_LevelNumbers [6] == true && Locks[6].gameObject.activeInHierarchy == false) {
 					print ("LevelNumbers -7- Is released");
 					LevelSelectiong ();
 					print ("Selecting Level 7");
@@ -633,7 +633,7 @@ public class GUI_MenuScript : MonoBehaviour {
 					selectlevel.kkcurrentlevel = 7;
 					Is_LevelNumbers [6] = false;
 				}
-				if (Act_Num == 7 && Is_LevelNumbers [7] == true && Locks[7].gameObject.activeInHierarchy == true) {
+				if (Act_Num == 7 && Is_LevelNumbers [7] == true && Locks[7].gameObject.activeInHierarchy == false) {
 					print ("LevelNumbers -8- Is released");
 					LevelSelectiong ();
 					print ("Selecting Level 8");
@@ -641,7 +641,7 @@ public class GUI_MenuScript : MonoBehaviour {
 					selectlevel.kkcurrentlevel = 8;
 					Is_LevelNumbers [7] = false;
 				}
-				if (Act_Num == 8 && Is_LevelNumbers [8] == true && Locks[8].gameObject.activeInHierarchy == true) {
+				if (Act_Num == 8 && Is_LevelNumbers [8] == true && Locks[8].gameObject.activeInHierarchy == false) {
 					print ("LevelNumbers -9- Is released");
 					LevelSelectiong ();
 					print ("Selecting Level 9");
@@ -649,7 +649,7 @@ public class GUI_MenuScript : MonoBehaviour {
 					selectlevel.kkcurrentlevel = 9;
 					Is_LevelNumbers [8] = false;
 				}
-				if (Act_Num == 9 && Is_LevelNumbers [9] == true && Locks[9].gameObject.activeInHierarchy == true ) {
+				if (Act_Num == 9 && Is_LevelNumbers [9] == true && Locks[9].gameObject.activeInHierarchy == false ) {
 					print ("LevelNumbers -10- Is released");
 					LevelSelectiong ();
 					print ("Selecting Level 10");

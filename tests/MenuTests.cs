@@ -115,6 +115,7 @@ public class MenuTests {
 		GUI_MenuScript menu = Open ();
 		Tap ("Btn_Play");
 		float before = CameraTo (menu.Pos_CamAt_TruckSel);
+		menu.Locks [2].gameObject.SetActive (false);
 		Tap ("LevelSel3");
 		Assert.Equal ("LEVEL3", selectlevel.kklevelname);
 		Assert.Equal (3, selectlevel.kkcurrentlevel);
@@ -151,10 +152,9 @@ public class MenuTests {
 	}
 
 	[Fact]
-	public void ALevelWhoseLockIsInactiveDoesNotGoAhead () {
-		GUI_MenuScript menu = Open ();
+	public void ALevelWhoseLockIsShownDoesNotGoAhead () {
+		Open ();
 		Tap ("Btn_Play");
-		menu.Locks [3].gameObject.SetActive (false);
 		Tap ("LevelSel4");
 		Assert.Null (selectlevel.kklevelname);
 		AssertPage (LevelPage, TruckPage);
@@ -164,7 +164,7 @@ public class MenuTests {
 	public void TrucksAreClampedAtOneAndFive () {
 		Open ();
 		Tap ("Btn_Play");
-		Tap ("LevelSel2");
+		Tap ("LevelSel1");
 		Tap ("Btn_BackTs");
 		Assert.Equal (new[] { "Truck1" }, Trucks ());
 		Tap ("Btn_NextTs");
@@ -178,12 +178,13 @@ public class MenuTests {
 
 	[Fact]
 	public void APressThatEndsOnAnotherButtonFiresNothing () {
-		Open ();
+		GUI_MenuScript menu = Open ();
 		List<string> before = Host.Shown ();
 		Assert.Null (Host.Drag ("Btn_Set", "Btn_Store"));
 		Host.Run (3);
 		Assert.Equal (before, Host.Shown ());
 		Tap ("Btn_Play");
+		menu.Locks [5].gameObject.SetActive (false);
 		Assert.Null (Host.Drag ("LevelSel5", "LevelSel6"));
 		Host.Run (3);
 		Assert.Null (selectlevel.kklevelname);
