@@ -61,7 +61,7 @@ public class MenuTests {
 		Assert.Equal (81, menu.Btn_Play.pixelInset.height, 3);
 		Assert.Equal (62, menu.Btn_Set.pixelInset.width, 3);
 		Assert.Equal (58, menu.Btn_Set.pixelInset.height, 3);
-		Assert.True (Vector3.Distance (menu.MyGameCam.transform.position, menu.Pos_CamAt_Menu.transform.position)
+		Assert.True (CameraTo (menu.Pos_CamAt_Menu)
 		             < Vector3.Distance (menu.Pos_CamAt_Start.transform.position, menu.Pos_CamAt_Menu.transform.position) / 2);
 		Assert.Equal (new[] { "Truck1" }, Trucks ());
 	}
