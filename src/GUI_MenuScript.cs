@@ -715,10 +715,10 @@ public class GUI_MenuScript : MonoBehaviour {
 
 
 	//Resizing the guitextures
-	void GuiTextureSizer(GUITexture GUITextureName, float GUITextureWidth, float GUITextureHeight)
+	void GuiTextureSizer(GUITexture GUITextureToSize, float GUITextureWidth, float GUITextureHeight)
 	{
 		//We now size the texture using the pixelInset which is in the form new Rect functiecalled the rect function has 4 values namely rect(x,y,width,height)
-		GUITextureName.pixelInset = new Rect (0, 0, Screen.width * (GUITextureWidth/GUIPageWidth),Screen.height * (GUITextureHeight/GUIPageHeight));
+		GUITextureToSize.pixelInset = new Rect (0, 0, Screen.width * (GUITextureWidth/GUIPageWidth),Screen.height * (GUITextureHeight/GUIPageHeight));
 	}
 
 
